@@ -25,11 +25,13 @@ namespace TELNOLOR
         {
             this.Cursor = Cursors.WaitCursor;
             TELNOLOR.BusinessLayer.DataObject obj2 = new TELNOLOR.BusinessLayer.DataObject();
+            // Cleared first: DATA_SAVE calls this method again for the next bill.
+            this.cbBox3.Items.Clear();
             this.cbBox3.Items.Add(TELNOLOR_MDIParent.SA_SPNature1);
             this.cbBox3.Items.Add(TELNOLOR_MDIParent.SA_SPNature2);
-            // Selects the first of the two nature entries by default. Items are appended on each
-            // call, so calling this method twice would leave four entries in this combo.
+            // Selects the first of the two nature entries by default.
             this.cbBox3.SelectedIndex = 0;
+            this.Load_Accounts();
             // Resets the running serial number for item rows, so a new bill starts numbering
             // afresh.
             this.SaleItems_SRNo = 0;
