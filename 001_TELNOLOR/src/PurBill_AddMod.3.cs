@@ -438,6 +438,28 @@ namespace TELNOLOR
         }
 
         /// <summary>
+        /// Mono's DataGridView raises CellValidated before it puts the edited value into the cell.
+        /// The value is put in here, so dgView1_CellValidated reads what was typed, as on .NET.
+        /// </summary>
+        private void dgView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (dgView1.IsCurrentCellInEditMode)
+            {
+                dgView1[e.ColumnIndex, e.RowIndex].Value = e.FormattedValue;
+            }
+        }
+
+        /// <summary>
+        /// Mono edits a cell only when its column is not read-only, where .NET lets the cell's own
+        /// flag decide, as ReadOnly_OnOff_DGV sets it on every CellEnter. Each column's read-only
+        /// flag is therefore left to its cells.
+        /// </summary>
+        private void dgView1_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+        {
+            e.Column.ReadOnly = false;
+        }
+
+        /// <summary>
         /// Escape leaves the grid by moving focus to ctBox2.
         /// </summary>
         private void dgView1_KeyDown(object sender, KeyEventArgs e)

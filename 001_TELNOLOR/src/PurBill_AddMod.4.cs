@@ -2171,7 +2171,7 @@ namespace TELNOLOR
 
                     //cash account
                     DO.DO_VouInfo_PCode = ntBox11.Text;
-                    // CV pair of the same grand total. The party code is debited and code "0"
+                    // CV pair of the same grand total. The party code is debited and cash, code "1",
                     // credited, which settles the party credit above.
                     DO.DO_VouInfo_Amount = label25.Text;
 
@@ -2202,8 +2202,8 @@ namespace TELNOLOR
                                             + "') "
                                         );
 
-                    // This cash path uses code "0" where branch 1 uses "1".
-                    DO.DO_VouInfo_PCode = "0";
+                    // Cash, code "1", as in branch 1.
+                    DO.DO_VouInfo_PCode = "1";
                     DO.DO_VouInfo_Amount = label25.Text;
 
                     DO.DO_VouInfo_DrCr = "0";
@@ -2438,7 +2438,7 @@ namespace TELNOLOR
                                             + "') "
                                         );  
                     
-                    DO.DO_VouInfo_PCode = "0";
+                    DO.DO_VouInfo_PCode = "1";
                     DO.DO_VouInfo_Amount = label25.Text;
 
                     DO.DO_VouInfo_DrCr = "1";
@@ -2871,6 +2871,7 @@ namespace TELNOLOR
             {
                 // Shown when no grid row passed the item-code and total checks. No query has run,
                 // so an edited bill remains as stored.
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("SORRY..... \n\n\nItems Details not found, please check & try again.", TELNOLOR_MDIParent.Message_Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

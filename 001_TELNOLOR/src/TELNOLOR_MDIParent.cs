@@ -132,13 +132,12 @@ namespace TELNOLOR
         /// <summary>
         /// Opens the bill screen as an MDI child; the bill type goes into ctBox4 before Show.
         /// </summary>
-        public PurBill_AddMod Open_Bill(string BillType)
+        private void Open_Bill(string BillType)
         {
             PurBill_AddMod frm = new PurBill_AddMod();
             frm.MdiParent = this;
             frm.ctBox4.Text = BillType;
             frm.Show();
-            return frm;
         }
     }
 }
