@@ -505,7 +505,7 @@ namespace TELNOLOR
 
         private void PrintSlip_PrintPage(object sender, PrintPageEventArgs e)
         {
-            string Row_Format = "{0,-28}{1,8}{2,11}{3,10}{4,12}{5,10}{6,12}";
+            string Row_Format = "{0,-22}{1,7}{2,9}{3,9}{4,11}{5,9}{6,11}";
             List<string> Lines = new List<string>();
             Lines.Add(this.Text);
             Lines.Add(label1.Text + " " + ntBox1.Text + "    Date " + dtPicker1.Value.ToString(TELNOLOR_MDIParent.SA_Company_Date_Format));
@@ -532,7 +532,7 @@ namespace TELNOLOR
             }
             Lines.Add(string.Format("{0,-20}{1,12}", "Grand Total", label25.Text));
 
-            using (Font Print_Font = new Font(FontFamily.GenericMonospace, 9))
+            using (Font Print_Font = new Font(FontFamily.GenericMonospace, 8))
             {
                 float Y = e.MarginBounds.Top;
                 foreach (string Line in Lines)
