@@ -445,7 +445,7 @@ namespace TELNOLOR
         {
             if (dgView1.IsCurrentCellInEditMode)
             {
-                dgView1[e.ColumnIndex, e.RowIndex].Value = e.FormattedValue;
+                dgView1.CurrentCell.Value = e.FormattedValue;
             }
         }
 
@@ -457,6 +457,20 @@ namespace TELNOLOR
         private void dgView1_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
         {
             e.Column.ReadOnly = false;
+        }
+
+        /// <summary>
+        /// Mono keeps the row being typed into apart from the grid's rows until its edit ends, so
+        /// dgView1_CellValidated would not see what was typed there. Entering the new row therefore
+        /// makes it a real row at once, as .NET does on the first key.
+        /// </summary>
+        private void dgView1_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgView1.Rows[e.RowIndex].IsNewRow)
+            {
+                int Column = e.ColumnIndex;
+                BeginInvoke(new MethodInvoker(delegate { dgView1.CurrentCell = dgView1[Column, dgView1.Rows.Add()]; }));
+            }
         }
 
         /// <summary>

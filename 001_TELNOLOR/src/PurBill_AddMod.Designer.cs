@@ -299,6 +299,7 @@ namespace TELNOLOR
             this.dgView1.TabIndex = 10;
             this.dgView1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView1_CellEnter);
             this.dgView1.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgView1_ColumnAdded);
+            this.dgView1.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView1_RowEnter);
             this.dgView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgView1_CellValidating);
             this.dgView1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgView1_CellValidated);
             this.dgView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgView1_KeyDown);
