@@ -16,7 +16,7 @@ dotnet build TELNOLOR.slnx
 scripts/printer.sh
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path "*net48*" -name xunit.console.exe | head -n 1)
 set +e
-xvfb-run -a -s "-screen 0 1400x900x24" bash -c "openbox & sleep 1; mono '$runner' tests/bin/Debug/net48/TELNOLOR.Tests.dll -parallel none" | tee /tmp/telnolor-tests.log
+xvfb-run -a -s "-screen 0 1400x900x24" bash -c "openbox & sleep 2; mono '$runner' tests/bin/Debug/net48/TELNOLOR.Tests.dll -parallel none" | tee /tmp/telnolor-tests.log
 rc=${PIPESTATUS[0]}
 summary=$(grep -o "Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*" /tmp/telnolor-tests.log | tail -n 1)
 if [ -n "$summary" ]; then

@@ -11,7 +11,7 @@ namespace PelneVia.Example
         static void Main()
         {
             Application.EnableVisualStyles();
-            Form form = new Form { Text = "PelneVia controls", Width = 620, Height = 560 };
+            Form form = new Form { Text = "PelneVia controls", Width = 620, Height = 590 };
             CTBox ctBox = new CTBox { Left = 150, Top = 10, Width = 200 };
             NTBox ntBox = new NTBox { Left = 150, Top = 45, Width = 200 };
             CBBox cbBox = new CBBox { Left = 150, Top = 80, Width = 200 };
