@@ -34,8 +34,8 @@ namespace TELNOLOR.Tests
             Assert.Equal(new[] { "Ram Traders", "10", "Sales A/c", "11", "100.00", "50.00", "20.00", "1714.22", "1584.22" },
                          new[] { "cbBox1", "ntBox11", "cbBox4", "ntBox3", "ntBox6", "ntBox7", "ntBox5", "label25", "label18" }.Select(n => s[n].Text));
             Assert.Equal(2, s.Grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-            Assert.Equal(new object[] { "1", "1", "Pipe 1 inch", "1", "10", "2.500", "104.50", "PCS", "1045.00", "18.00", "188.10", "1233.10" },
-                         new[] { 0, 2, 3, 4, 15, 16, 20, 21, 23, 26, 27, 28 }.Select(c => s.Grid[c, 0].Value));
+            Assert.Equal(new object[] { "1", "MS Pipe", "1", "Pipe 1 inch", "1", "10", "2.500", "104.50", "PCS", "1045.00", "18.00", "188.10", "1233.10" },
+                         new[] { 0, 1, 2, 3, 4, 15, 16, 20, 21, 23, 26, 27, 28 }.Select(c => s.Grid[c, 0].Value));
             Assert.Equal("QTY", s.Grid[21, 1].Value);
 
             // Pieces 10 -> 5: taxable 522.50, GST 94.05, grand total 1714.22 - 616.55 = 1097.67.

@@ -454,6 +454,12 @@ namespace TELNOLOR
             {
                 DataGridViewRow Row = dgView1.Rows[dgView1.Rows.Add()];
                 Row.Cells[0].Value = Item[I + "isrno"].ToString();
+                // The grade's name, as the row had it when it was entered; a code with no grade
+                // leaves the cell empty.
+                if (Item["ih_name"] != DBNull.Value)
+                {
+                    Set_Combo_Value(Row.Cells[1], Item["ih_name"].ToString());
+                }
                 Row.Cells[2].Value = Item[I + "hcode"].ToString();
                 Set_Combo_Value(Row.Cells[3], Item[I + "iname"].ToString());
                 Row.Cells[4].Value = Item[I + "icode"].ToString();

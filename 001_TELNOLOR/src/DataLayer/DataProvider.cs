@@ -116,9 +116,10 @@ namespace TELNOLOR.DataLayer
             return Get_Table("SELECT * FROM sale_info WHERE sinfo_id = ?", ID);
         }
 
+        /// <summary>The bill's item rows, each with its grade's name (ih_name).</summary>
         public static DataTable Get_SaleBill_Items_Info(string ID)
         {
-            return Get_Table("SELECT * FROM sale_items WHERE sitem_sinfo_id = ? ORDER BY sitem_isrno", ID);
+            return Get_Table("SELECT sale_items.*, ih_name FROM sale_items LEFT JOIN item_head ON ih_code = sitem_hcode WHERE sitem_sinfo_id = ? ORDER BY sitem_isrno", ID);
         }
 
         public static DataTable Get_PurchaseBill_Info(string ID)
@@ -128,7 +129,7 @@ namespace TELNOLOR.DataLayer
 
         public static DataTable Get_PurchaseBill_Items_Info(string ID)
         {
-            return Get_Table("SELECT * FROM pur_items WHERE pitem_pinfo_id = ? ORDER BY pitem_isrno", ID);
+            return Get_Table("SELECT pur_items.*, ih_name FROM pur_items LEFT JOIN item_head ON ih_code = pitem_hcode WHERE pitem_pinfo_id = ? ORDER BY pitem_isrno", ID);
         }
         #endregion
 
