@@ -115,10 +115,12 @@ namespace TELNOLOR.Tests
             Assert.Equal("13", s["ntBox13"].Text);
             // Freight stays out of the grand total when a transporter carries it.
             Assert.Equal("1614.22", s["label25"].Text);
-            s.Save(DialogResult.No, DialogResult.No);
+            s.Save(DialogResult.No, DialogResult.Yes);
 
             Assert.Equal(13L, Scalar("SELECT sinfo_freight_code FROM sale_info"));
             Assert.Equal("10,1614.22,0,SV | 13,100,1,SV | 11,1614.22,1,SV", Rows(Vouchers()));
+            // The next bill starts with no transporter: its name and code are both cleared.
+            Assert.Equal(new[] { "", "" }, new[] { "ctBox5", "ntBox13" }.Select(n => s[n].Text));
         }
 
         [Fact]

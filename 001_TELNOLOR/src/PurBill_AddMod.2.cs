@@ -37,8 +37,9 @@ namespace TELNOLOR
             this.SaleItems_SRNo = 0;
             this.RunningQuantity = 0.0;
             // This is a chained assignment, so every box in the chain and Freight_Account get the
-            // same empty string.
-            this.ctBox1.Text = (this.ctBox2.Text = (this.ctBox3.Text = (this.ntBox11.Text = (this.ntBox13.Text = this.Freight_Account = ""))));
+            // same empty string. The transporter's name (ctBox5) is cleared before its code
+            // (ntBox13), which its TextChanged handler sets to "0".
+            this.ctBox1.Text = (this.ctBox2.Text = (this.ctBox3.Text = (this.ntBox11.Text = (this.ntBox13.Text = (this.ctBox5.Text = this.Freight_Account = "")))));
             // All money totals and their display labels start at "0.00", so totals added later
             // begin from zero.
             this.ntBox4.Text = (this.ntBox5.Text = (this.ntBox6.Text = (this.ntBox7.Text = (this.ntBox8.Text = (this.ntBox9.Text = (this.ntBox10.Text = (this.label16.Text = (this.label17.Text = (this.label18.Text = (this.ntBox14.Text = (this.label25.Text = "0.00")))))))))));
