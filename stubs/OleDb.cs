@@ -3,7 +3,9 @@
 // TELNOLOR's DataProvider calls and hand the SQL to SQLite (Mono.Data.Sqlite), in the file named by
 // the connection string's Data Source. Access date literals (#yyyy/MM/dd#) and DateTime parameters
 // are both stored as 'yyyy-MM-dd' text, so they compare equal and in order, and columns declared
-// DATETIME read back as DateTime. Compiled into TELNOLOR.exe, where it takes precedence over
+// DATETIME read back as DateTime. As Access does, it refuses text that is not a number ('' included)
+// in a numeric column and fails the statement: the CHECK of each table in Database/schema.sql does
+// that, while numeric text such as '10' is stored as a number. Compiled into TELNOLOR.exe, where it takes precedence over
 // System.Data's types of the same names (warning CS0436).
 using System;
 using System.Data;

@@ -167,5 +167,18 @@ namespace TELNOLOR.Tests
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sale_info"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sale_items"));
         }
+
+        [Fact]
+        public void ABillForAPartyNotInTheListIsRefusedAndKeptOnTheScreen()
+        {
+            BillScreen s = NewBill("Purchase Bill");
+            s.Type("cbBox1", "Shree Ganesh Traderz");
+            var messages = s.Save(DialogResult.OK);
+
+            // The empty party code does not go into the numeric column, so nothing is written.
+            Assert.Equal(new[] { TELNOLOR_MDIParent.SA_StringQueries_ErrorMessage }, messages);
+            Assert.Equal("0,0,0", string.Join(",", Query("SELECT (SELECT COUNT(*) FROM pur_info), (SELECT COUNT(*) FROM pur_items), (SELECT COUNT(*) FROM voucher_info)").Rows[0].ItemArray));
+            Assert.Equal("Shree Ganesh Traderz", s["cbBox1"].Text);
+        }
     }
 }
