@@ -41,6 +41,8 @@ namespace TELNOLOR.Tests
             // Pieces 10 -> 5: taxable 522.50, GST 94.05, grand total 1714.22 - 616.55 = 1097.67.
             s.Cell(0, 15, "5");
             Assert.Equal("1097.67", s["label25"].Text);
+            // The grade stays once the grid is used.
+            Assert.Equal("MS Pipe", s.Grid[1, 0].Value);
             s.Save(DialogResult.No, DialogResult.No);
 
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM sale_info"));

@@ -471,6 +471,9 @@ namespace TELNOLOR
                 Row.Cells[29].Value = Item[I + "remark"].ToString();
                 SaleItems_SRNo = Math.Max(SaleItems_SRNo, Convert.ToInt32(Item[I + "isrno"]));
             }
+            // The first row's grade cell became current, and opened its editor, when the row was
+            // added; the editor now shows the value put in since.
+            dgView1.RefreshEdit();
 
             label15.Text = To_Double(Bill[H + "pcs"]).ToString(TELNOLOR_MDIParent.SA_StringRoundof_0Digit);
             label14.Text = To_Double(Bill[H + "qty"]).ToString(TELNOLOR_MDIParent.SA_StringRoundof_3Digit);
