@@ -5,8 +5,8 @@
 // are both stored as 'yyyy-MM-dd' text, so they compare equal and in order, and columns declared
 // DATETIME read back as DateTime. As Access does, it refuses text that is not a number ('' included)
 // in a numeric column and fails the statement: the CHECK of each table in Database/schema.sql does
-// that, while numeric text such as '10' is stored as a number. Compiled into TELNOLOR.exe, where it takes precedence over
-// System.Data's types of the same names (warning CS0436).
+// that, while numeric text such as '10' is stored as a number. Compiled into TELNOLOR.exe, where it
+// takes precedence over System.Data's types of the same names (warning CS0436).
 using System;
 using System.Data;
 using System.Data.Common;

@@ -38,7 +38,7 @@ namespace TELNOLOR
             this.RunningQuantity = 0.0;
             // This is a chained assignment, so every box in the chain and Freight_Account get the
             // same empty string. The transporter's name (ctBox5) is cleared before its code
-            // (ntBox13), which its TextChanged handler sets to "0".
+            // (ntBox13), which its TextChanged handler sets to "0", so both end empty.
             this.ctBox1.Text = (this.ctBox2.Text = (this.ctBox3.Text = (this.ntBox11.Text = (this.ntBox13.Text = (this.ctBox5.Text = this.Freight_Account = "")))));
             // All money totals and their display labels start at "0.00", so totals added later
             // begin from zero.
