@@ -44,17 +44,19 @@ namespace TELNOLOR.Tests
         }
 
         [Fact]
-        public void NTBoxValuesParseGoodTextAndThrowOnBadText()
+        public void NTBoxValuesReadWhatTheFilterLetsThroughAndZeroForTheRest()
         {
             NTBox box = new NTBox { Text = "-42" };
             Assert.Equal(-42, box.IntValue);
             box.Text = "12.75";
             Assert.Equal(12.75m, box.DecimalValue);
-            Assert.Throws<FormatException>(() => box.IntValue);
-            box.Text = "";
-            Assert.Throws<FormatException>(() => box.DecimalValue);
-            box.Text = "99999999999";
-            Assert.Throws<OverflowException>(() => box.IntValue);
+            box.Text = "1,234";
+            Assert.Equal(new object[] { 1234, 1234m }, new object[] { box.IntValue, box.DecimalValue });
+            foreach (string text in new[] { "", "-", "1.2.3" })
+            {
+                box.Text = text;
+                Assert.Equal(new object[] { 0, 0m }, new object[] { box.IntValue, box.DecimalValue });
+            }
         }
 
         static Form Show(params Control[] controls)

@@ -138,10 +138,12 @@ namespace PelneVia
         {
             get
             {
-                // int.Parse uses the current culture and throws FormatException on empty text or
-                // stray separators. The key filter lets these through, for example "1,2,3" or a
-                // lone "-", and it throws OverflowException beyond the int range.
-                return int.Parse(this.Text);
+                // Read in the current culture, group separators included, as the key filter lets
+                // them through. Text that is no whole number in the int range, such as empty text
+                // or a lone "-", gives 0.
+                int value;
+                int.TryParse(this.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out value);
+                return value;
             }
         }
 
@@ -151,9 +153,11 @@ namespace PelneVia
         {
             get
             {
-                // decimal.Parse also throws on empty text. Group separators pass the key filter,
-                // so "1.2.3" can be typed and will fail here.
-                return decimal.Parse(this.Text);
+                // Read in the current culture. Text that is no number, such as empty text or
+                // "1.2.3" (group separators pass the key filter), gives 0.
+                decimal value;
+                decimal.TryParse(this.Text, out value);
+                return value;
             }
         }
 
