@@ -94,6 +94,23 @@ namespace TELNOLOR.Tests
         }
 
         [Fact]
+        public void DetailedPostingOfACashBillWithCashPostingPostsTheNetOnce()
+        {
+            TELNOLOR_MDIParent.SA_Company_Option_Sale_EntPostLedger = TELNOLOR_MDIParent.SA_Company_Option_Sale_Cash_Post_IN_Ledger = true;
+            TELNOLOR_MDIParent.SA_Company_Option_Purchase_EntPostLedger = TELNOLOR_MDIParent.SA_Company_Option_Purchase_Cash_Post_IN_Ledger = true;
+            BillScreen s = NewBill("Sale Bill");
+            s.Get<ComboBox>("cbBox3").SelectedIndex = 1;
+            s.Save(DialogResult.No, DialogResult.No);
+            s = NewBill("Purchase Bill");
+            s.Get<ComboBox>("cbBox3").SelectedIndex = 1;
+            s.Save(DialogResult.No);
+
+            // The party's net and the cash that settles it, with no closing voucher besides.
+            Assert.Equal("11,1358.5,1,SV | 2,225.72,1,SV | 3,100,1,SV | 4,50,1,SV | 7,20,0,SV | 10,1714.22,0,SV | 10,1714.22,1,CV | 1,1714.22,0,CV | " +
+                         "12,1181.44,0,PV | 2,196.3,0,PV | 3,100,0,PV | 4,50,0,PV | 7,20,1,PV | 10,1507.74,1,PV | 10,1507.74,0,CV | 1,1507.74,1,CV", Rows(Vouchers()));
+        }
+
+        [Fact]
         public void CashSaleWithCashPostingPostsTheCashVouchers()
         {
             TELNOLOR_MDIParent.SA_Company_Option_Sale_Cash_Post_IN_Ledger = true;
@@ -166,6 +183,26 @@ namespace TELNOLOR.Tests
             Assert.Equal(new[] { TELNOLOR_MDIParent.SA_StringQueries_ErrorMessage }, messages);
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sale_info"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sale_items"));
+            // An emptied charge box is refused the same way.
+            s["ntBox6"].Text = "";
+            Assert.Equal(new[] { TELNOLOR_MDIParent.SA_StringQueries_ErrorMessage }, s.Save(DialogResult.OK));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sale_info"));
+        }
+
+        [Fact]
+        public void EachBillTypeListsGradesOrSizesByItsOwnGradeOption()
+        {
+            TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade = false;
+            BillScreen s = new BillScreen("Purchase Bill");
+            s.AddItem("MS Pipe", "Pipe 1 inch", "10", "0", "18");
+            Assert.Equal(new object[] { "1", "1" }, new[] { s.Grid[2, 0].Value, s.Grid[4, 0].Value });
+            s.Close();
+
+            TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade = true;
+            TELNOLOR_MDIParent.SA_Company_Option_Purchase_Grade = false;
+            s = new BillScreen("Purchase Bill");
+            s.Cell(s.Grid.Rows.Add(), 3, "Pipe 2 inch");
+            Assert.Equal("2", s.Grid[4, 0].Value);
         }
 
         [Fact]

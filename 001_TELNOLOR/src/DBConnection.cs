@@ -10,14 +10,13 @@ namespace TELNOLOR
         /// </summary>
         public OleDbConnection SetDataConnection()
         {
-            // The stored value is used as the whole connection string; a brace in it makes
-            // String.Format throw.
-            OleDbConnection anConnection = new OleDbConnection(String.Format(TELNOLOR_MDIParent.SA_Company_DBPath));
+            // The stored value is used as the whole connection string, braces and all.
+            OleDbConnection anConnection = new OleDbConnection(TELNOLOR_MDIParent.SA_Company_DBPath);
             return anConnection;
         }
         public OleDbConnection SetMasterDataConnection()
         {
-            OleDbConnection anConnection = new OleDbConnection(String.Format(TELNOLOR_MDIParent.SA_Company_Master_DBPath));
+            OleDbConnection anConnection = new OleDbConnection(TELNOLOR_MDIParent.SA_Company_Master_DBPath);
             return anConnection;
         }
     }

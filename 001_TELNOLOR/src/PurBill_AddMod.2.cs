@@ -560,10 +560,10 @@ namespace TELNOLOR
             // in the grid, so removing one shifts the index of every column after it.
             column29.Visible = item.Visible = column7.Visible = column30.Visible = column31.Visible = column32.Visible = column12.Visible = column21.Visible = false;
             // The choice between filling the grade list and filling the size list is made from the
-            // sale grade option alone, for both bill types. With that option on, the Size combo
-            // gets no items here. With it off, the grade combo stays empty and the Size combo
-            // lists every activated item name.
-            if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade)
+            // bill type's own grade option. With that option on, the Size combo gets no items
+            // here. With it off, the grade combo stays empty and the Size combo lists every
+            // activated item name.
+            if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) ? TELNOLOR_MDIParent.SA_Company_Option_Purchase_Grade : TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade)
             {
                 if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
                 {

@@ -367,9 +367,9 @@ namespace TELNOLOR
                         {
                             dgView1.CurrentRow.Cells[23].Value = "0.00";
                         }
-                        // The amount is added to both label16 and label18. Label16 is shown with 3
-                        // decimals and label18 with 2.
-                        label16.Text = (Convert.ToDouble(label16.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_3Digit);
+                        // The amount is added to both label16 and label18, each shown with 2
+                        // decimals.
+                        label16.Text = (Convert.ToDouble(label16.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit);
                         label18.Text = (Convert.ToDouble(label18.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit);
                         break;
                     case 24:
@@ -394,7 +394,7 @@ namespace TELNOLOR
                         // Tax = amount (cell 23) × percent (cell 26) / 100, rounded half away from
                         // zero. For example, 1000.00 at 5 gives 50.00.
                         dgView1.CurrentRow.Cells[27].Value = Math.Round(Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value) * Convert.ToDouble(dgView1.CurrentRow.Cells[26].Value) / 100, TELNOLOR_MDIParent.SA_RoudofInvoiceRate2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit);
-                        label17.Text = (Convert.ToDouble(label17.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[27].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_3Digit);
+                        label17.Text = (Convert.ToDouble(label17.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[27].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit);
                         label18.Text = (Convert.ToDouble(label18.Text) + Convert.ToDouble(dgView1.CurrentRow.Cells[27].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit);
                         break;
                     case 27:

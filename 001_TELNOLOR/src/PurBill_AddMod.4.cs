@@ -1338,28 +1338,33 @@ namespace TELNOLOR
                     DO.DO_VouInfo_DrCr = "0";
                     DO.DO_VouInfo_VType = TELNOLOR_MDIParent.SA_VT_SV;
 
-                    //insert query                    
-                    DO.StringQueries1.Add
-                                        (
-                                            "insert into voucher_info (" +
-                                            "  VouInfo_VouNo, VouInfo_VouDate, VouInfo_PCode, " +
-                                            "  VouInfo_Amount, VouInfo_DrCr, VouInfo_VType, " +
-                                            "  VouInfo_SP_No, VouInfo_Bill_No, VouInfo_Bill_Dt, " +
-                                            "  VouInfo_Narration, VouInfo_Supporint_File, VouInfo_BCode, " +
-                                            "  VouInfo_Reserve, VouInfo_Intt, VouInfo_UID" +
-                                            ") values ('" + VNumber.ToString() + "', #" +
-                                            TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +                                        
-                                            DO.DO_VouInfo_PCode + "', '" +
-                                            DO.DO_VouInfo_Amount + "', '" +
-                                            DO.DO_VouInfo_DrCr + "', '" +
-                                            DO.DO_VouInfo_VType + "', '" +
-                                            ntBox1.Text + "', '" +
-                                            ntBox1.Text + "', #" +
-                                            TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +
-                                            EscapeSqlText(DO.DO_VouInfo_Narration) + "', '', '0', '1', '0', '" +
-                                            TELNOLOR_MDIParent.SA_Company_UserCode
-                                            + "') "
-                                        );  
+                    // The cash block above posts the net to the party and settles it in cash itself,
+                    // so it takes no closing voucher.
+                    if (!(TELNOLOR_MDIParent.SA_Company_Option_Sale_Cash_Post_IN_Ledger == true && cbBox3.SelectedIndex == 1))
+                    {
+                        //insert query
+                        DO.StringQueries1.Add
+                                            (
+                                                "insert into voucher_info (" +
+                                                "  VouInfo_VouNo, VouInfo_VouDate, VouInfo_PCode, " +
+                                                "  VouInfo_Amount, VouInfo_DrCr, VouInfo_VType, " +
+                                                "  VouInfo_SP_No, VouInfo_Bill_No, VouInfo_Bill_Dt, " +
+                                                "  VouInfo_Narration, VouInfo_Supporint_File, VouInfo_BCode, " +
+                                                "  VouInfo_Reserve, VouInfo_Intt, VouInfo_UID" +
+                                                ") values ('" + VNumber.ToString() + "', #" +
+                                                TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +                                        
+                                                DO.DO_VouInfo_PCode + "', '" +
+                                                DO.DO_VouInfo_Amount + "', '" +
+                                                DO.DO_VouInfo_DrCr + "', '" +
+                                                DO.DO_VouInfo_VType + "', '" +
+                                                ntBox1.Text + "', '" +
+                                                ntBox1.Text + "', #" +
+                                                TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +
+                                                EscapeSqlText(DO.DO_VouInfo_Narration) + "', '', '0', '1', '0', '" +
+                                                TELNOLOR_MDIParent.SA_Company_UserCode
+                                                + "') "
+                                            );
+                    }
                 }
                 else if (TELNOLOR_MDIParent.SA_Company_Option_Purchase_EntPostLedger == true && ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
                 {
@@ -1963,28 +1968,33 @@ namespace TELNOLOR
                     DO.DO_VouInfo_DrCr = "1";
                     DO.DO_VouInfo_VType = TELNOLOR_MDIParent.SA_VT_PV;                    
 
-                    //insert query                    
-                    DO.StringQueries1.Add
-                                        (
-                                            "insert into voucher_info (" +
-                                            "  VouInfo_VouNo, VouInfo_VouDate, VouInfo_PCode, " +
-                                            "  VouInfo_Amount, VouInfo_DrCr, VouInfo_VType, " +
-                                            "  VouInfo_SP_No, VouInfo_Bill_No, VouInfo_Bill_Dt, " +
-                                            "  VouInfo_Narration, VouInfo_Supporint_File, VouInfo_BCode, " +
-                                            "  VouInfo_Reserve, VouInfo_Intt, VouInfo_UID" +
-                                            ") values ('" + VNumber.ToString() + "', #" +
-                                            TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +                                        
-                                            DO.DO_VouInfo_PCode + "', '" +
-                                            DO.DO_VouInfo_Amount + "', '" +
-                                            DO.DO_VouInfo_DrCr + "', '" +
-                                            DO.DO_VouInfo_VType + "', '" +
-                                            ntBox1.Text + "', '" +
-                                            ntBox1.Text + "', #" +
-                                            TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +
-                                            EscapeSqlText(DO.DO_VouInfo_Narration) + "', '', '0', '1', '0', '" +
-                                            TELNOLOR_MDIParent.SA_Company_UserCode
-                                            + "') "
-                                        );  
+                    // The cash block above posts the net to the party and settles it in cash itself,
+                    // so it takes no closing voucher.
+                    if (!(TELNOLOR_MDIParent.SA_Company_Option_Purchase_Cash_Post_IN_Ledger == true && cbBox3.SelectedIndex == 1))
+                    {
+                        //insert query
+                        DO.StringQueries1.Add
+                                            (
+                                                "insert into voucher_info (" +
+                                                "  VouInfo_VouNo, VouInfo_VouDate, VouInfo_PCode, " +
+                                                "  VouInfo_Amount, VouInfo_DrCr, VouInfo_VType, " +
+                                                "  VouInfo_SP_No, VouInfo_Bill_No, VouInfo_Bill_Dt, " +
+                                                "  VouInfo_Narration, VouInfo_Supporint_File, VouInfo_BCode, " +
+                                                "  VouInfo_Reserve, VouInfo_Intt, VouInfo_UID" +
+                                                ") values ('" + VNumber.ToString() + "', #" +
+                                                TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +                                        
+                                                DO.DO_VouInfo_PCode + "', '" +
+                                                DO.DO_VouInfo_Amount + "', '" +
+                                                DO.DO_VouInfo_DrCr + "', '" +
+                                                DO.DO_VouInfo_VType + "', '" +
+                                                ntBox1.Text + "', '" +
+                                                ntBox1.Text + "', #" +
+                                                TELNOLOR_Setting.YMD(dtPicker1.Value) + "#, '" +
+                                                EscapeSqlText(DO.DO_VouInfo_Narration) + "', '', '0', '1', '0', '" +
+                                                TELNOLOR_MDIParent.SA_Company_UserCode
+                                                + "') "
+                                            );
+                    }
                 }
                 else if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Cash_Post_IN_Ledger == true && ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB && cbBox3.SelectedIndex == 1)
                 {
@@ -2902,13 +2912,14 @@ namespace TELNOLOR
         }
 
         /// <summary>
-        /// Same rule for decimal boxes, using double.TryParse with the current culture, so "12.5"
-        /// passes and "abc" does not.
+        /// The decimal boxes are none of them optional: each is read as a number when the bill is
+        /// posted, so it must parse with double.TryParse in the current culture. "12.5" passes,
+        /// while "" and "abc" do not.
         /// </summary>
         private static bool IsNumberText(string Value)
         {
             double Number;
-            return string.IsNullOrEmpty(Value) || double.TryParse(Value, out Number);
+            return double.TryParse(Value, out Number);
         }
 
         #endregion

@@ -855,7 +855,7 @@ namespace TELNOLOR
                                 System.Windows.Forms.DataGridViewComboBoxCell tmpcb1 =
                                     dgView1.Rows[dgView1.CurrentRow.Index].Cells[3] as DataGridViewComboBoxCell;
                                 tmpcb1.Items.Clear();
-                                tObj.DO_Item_HCode = dgView1.Rows[dgView1.CurrentRow.Index].Cells[2].Value.ToString();
+                                tObj.DO_Item_HCode = dgView1.Rows[dgView1.CurrentRow.Index].Cells[2].Value + string.Empty;
                                 DataTable tDT11 = TELNOLOR.DataLayer.DataProvider.Get_Activated_ItemName_From_ItemHeadCode(tObj);
                                 foreach (DataRow tDR11 in tDT11.Rows)
                                 {
@@ -897,7 +897,7 @@ namespace TELNOLOR
                                 System.Windows.Forms.DataGridViewComboBoxCell tmpcb1 =
                                     dgView1.Rows[dgView1.CurrentRow.Index].Cells[3] as DataGridViewComboBoxCell;
                                 tmpcb1.Items.Clear();
-                                tObj.DO_Item_HCode = dgView1.Rows[dgView1.CurrentRow.Index].Cells[2].Value.ToString();
+                                tObj.DO_Item_HCode = dgView1.Rows[dgView1.CurrentRow.Index].Cells[2].Value + string.Empty;
                                 DataTable tDT11 = TELNOLOR.DataLayer.DataProvider.Get_Activated_ItemName_From_ItemHeadCode(tObj);
                                 foreach (DataRow tDR11 in tDT11.Rows)
                                 {
@@ -995,7 +995,7 @@ namespace TELNOLOR
                         break;
                 }
 
-                if (dgView1.CurrentRow.Cells[4].Value.ToString().Length == 0)
+                if ((dgView1.CurrentRow.Cells[4].Value + string.Empty).Length == 0)
                 {
                     ReadOnly_OnOff_DGV(false);
                 }
