@@ -24,7 +24,7 @@ namespace TELNOLOR
         private void Load_Setting()
         {
             this.Cursor = Cursors.WaitCursor;
-            TELNOLOR.BusinessLayer.DataObject obj2 = new TELNOLOR.BusinessLayer.DataObject();
+            TELNOLOR.BusinessLayer.DataObject ObjData = new TELNOLOR.BusinessLayer.DataObject();
             // Cleared first: DATA_SAVE calls this method again for the next bill.
             this.cbBox3.Items.Clear();
             this.cbBox3.Items.Add(TELNOLOR_MDIParent.SA_SPNature1);
@@ -89,42 +89,41 @@ namespace TELNOLOR
             this.dgView1.Rows.Clear();
             this.dgView1.Columns.Clear();
             this.dgView1.ReadOnly = false;
-            // These locals are named column2, column4, column30 and so on, but the names do not
-            // give their grid positions. Positions come only from the order of the Columns.Add
-            // calls at the end of this method. Reordering those calls, or adding a column between
-            // them, shifts the index of every later column.
-            DataGridViewTextBoxColumn item = new DataGridViewTextBoxColumn();
-            DataGridViewComboBoxColumn column2 = new DataGridViewComboBoxColumn();
-            DataGridViewTextBoxColumn column4 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column3 = new DataGridViewTextBoxColumn();
-            DataGridViewComboBoxColumn column5 = new DataGridViewComboBoxColumn();
-            DataGridViewTextBoxColumn column6 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column7 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column30 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column31 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column32 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column8 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column9 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column10 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column11 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column12 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column13 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column14 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column15 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column16 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column17 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column18 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column19 = new DataGridViewTextBoxColumn();
-            DataGridViewComboBoxColumn column20 = new DataGridViewComboBoxColumn();
-            DataGridViewTextBoxColumn column21 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column22 = new DataGridViewTextBoxColumn();
-            DataGridViewComboBoxColumn column23 = new DataGridViewComboBoxColumn();
-            DataGridViewTextBoxColumn column24 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column25 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column26 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column27 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column28 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn column29 = new DataGridViewTextBoxColumn();
+            // Grid positions come only from the order of the Columns.Add calls at the end of this
+            // method, and the hidden placeholders are named by the position they hold. Reordering
+            // those calls, or adding a column between them, shifts the index of every later column.
+            DataGridViewTextBoxColumn srNoColumn = new DataGridViewTextBoxColumn();
+            DataGridViewComboBoxColumn gradeColumn = new DataGridViewComboBoxColumn();
+            DataGridViewTextBoxColumn gradeTextColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn ihCodeColumn = new DataGridViewTextBoxColumn();
+            DataGridViewComboBoxColumn sizeColumn = new DataGridViewComboBoxColumn();
+            DataGridViewTextBoxColumn itemCodeColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn5 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn6 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn7 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn8 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn thicknessColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn lengthColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn bundelColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn pipeColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn13 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn runQtyColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn pcsColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn quantityColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn listRateColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn addPercentColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn lessPercentColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn rateColumn = new DataGridViewTextBoxColumn();
+            DataGridViewComboBoxColumn unitColumn = new DataGridViewComboBoxColumn();
+            DataGridViewTextBoxColumn hiddenColumn22 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn taxableColumn = new DataGridViewTextBoxColumn();
+            DataGridViewComboBoxColumn saleAccountHeadColumn = new DataGridViewComboBoxColumn();
+            DataGridViewTextBoxColumn saleCodeColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn gstRateColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn gstColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn totalColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn remarksColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn lastRunQtyColumn = new DataGridViewTextBoxColumn();
             // Each optional column below follows the same rule. For a sale bill, the sale option
             // either sets the column up or hides it. For a purchase bill, the purchase option does
             // the same. For any other bill type, the column keeps its default settings.
@@ -132,241 +131,241 @@ namespace TELNOLOR
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade)
                 {
-                    column2.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    column2.HeaderText = "Grade";
-                    column2.Width = 200;
-                    column2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    gradeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    gradeColumn.HeaderText = "Grade";
+                    gradeColumn.Width = 200;
+                    gradeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
                 }
                 else
                 {
-                    // column4 is the column used in place of the grade combo when grades are off,
-                    // and it is added at the same position. Hiding it keeps the grade slot
+                    // gradeTextColumn is used in place of the grade combo when grades are off, and
+                    // it is added at the same position. Hiding it keeps the grade slot
                     // occupied but out of view, so the Size column and every column after it keep
                     // their indexes.
-                    column4.Visible = column2.Visible = false;
+                    gradeTextColumn.Visible = gradeColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_Grade)
             {
-                column2.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                column2.HeaderText = "Grade";
-                column2.Width = 200;
-                column2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                gradeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                gradeColumn.HeaderText = "Grade";
+                gradeColumn.Width = 200;
+                gradeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column4.Visible = column2.Visible = false;
+                gradeTextColumn.Visible = gradeColumn.Visible = false;
             }
             // The IH Code column is always hidden. It keeps a code for the row's item head next to
             // the visible names.
-            column3.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            column3.HeaderText = "IH Code";
-            column3.Visible = false;
-            column3.Width = 100;
-            column3.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            column5.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            column5.HeaderText = "Size";
-            column5.ReadOnly = false;
-            column5.Width = 350;
-            column5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            ihCodeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            ihCodeColumn.HeaderText = "IH Code";
+            ihCodeColumn.Visible = false;
+            ihCodeColumn.Width = 100;
+            ihCodeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            sizeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            sizeColumn.HeaderText = "Size";
+            sizeColumn.ReadOnly = false;
+            sizeColumn.Width = 350;
+            sizeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // The Item Code column is always hidden and sits right after Size.
-            column6.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            column6.HeaderText = "Item Code";
-            column6.Visible = false;
-            column6.Width = 100;
-            column6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            itemCodeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            itemCodeColumn.HeaderText = "Item Code";
+            itemCodeColumn.Visible = false;
+            itemCodeColumn.Width = 100;
+            itemCodeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Thickness)
                 {
-                    column8.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column8.HeaderText = "Thickness";
+                    thicknessColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    thicknessColumn.HeaderText = "Thickness";
                     // Thickness is read-only in the grid, so its value is not typed into the cell.
-                    column8.ReadOnly = true;
-                    column8.Width = 100;
-                    column8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    thicknessColumn.ReadOnly = true;
+                    thicknessColumn.Width = 100;
+                    thicknessColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column8.Visible = false;
+                    thicknessColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_Thickness)
             {
-                column8.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column8.HeaderText = "Thickness";
-                column8.ReadOnly = true;
-                column8.Width = 100;
-                column8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                thicknessColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                thicknessColumn.HeaderText = "Thickness";
+                thicknessColumn.ReadOnly = true;
+                thicknessColumn.Width = 100;
+                thicknessColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column8.Visible = false;
+                thicknessColumn.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Length)
                 {
-                    column9.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column9.HeaderText = "Length";
-                    column9.ReadOnly = true;
-                    column9.Width = 100;
-                    column9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    lengthColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    lengthColumn.HeaderText = "Length";
+                    lengthColumn.ReadOnly = true;
+                    lengthColumn.Width = 100;
+                    lengthColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column9.Visible = false;
+                    lengthColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_Length)
             {
-                column9.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column9.HeaderText = "Length";
-                column9.ReadOnly = true;
-                column9.Width = 100;
-                column9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                lengthColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                lengthColumn.HeaderText = "Length";
+                lengthColumn.ReadOnly = true;
+                lengthColumn.Width = 100;
+                lengthColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column9.Visible = false;
+                lengthColumn.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Bundel)
                 {
-                    column10.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column10.HeaderText = "Bundel";
-                    column10.ReadOnly = true;
-                    column10.Width = 100;
-                    column10.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    bundelColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    bundelColumn.HeaderText = "Bundel";
+                    bundelColumn.ReadOnly = true;
+                    bundelColumn.Width = 100;
+                    bundelColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
                     // The bundle column and its two labels are hidden together, so no bundle total
                     // shows without the column.
-                    column10.Visible = this.label29.Visible = this.label32.Visible = false;
+                    bundelColumn.Visible = this.label29.Visible = this.label32.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_Bundel)
             {
-                column10.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column10.HeaderText = "Bundel";
-                column10.ReadOnly = true;
-                column10.Width = 100;
-                column10.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                bundelColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                bundelColumn.HeaderText = "Bundel";
+                bundelColumn.ReadOnly = true;
+                bundelColumn.Width = 100;
+                bundelColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column10.Visible = this.label29.Visible = this.label32.Visible = false;
+                bundelColumn.Visible = this.label29.Visible = this.label32.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Pipe)
                 {
-                    column11.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column11.HeaderText = "Pipe";
-                    column11.ReadOnly = true;
-                    column11.Width = 100;
-                    column11.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    pipeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    pipeColumn.HeaderText = "Pipe";
+                    pipeColumn.ReadOnly = true;
+                    pipeColumn.Width = 100;
+                    pipeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
                     // The pipe column is hidden together with its caption and its total label.
-                    column11.Visible = this.label11.Visible = this.label13.Visible = false;
+                    pipeColumn.Visible = this.label11.Visible = this.label13.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_Pipe)
             {
-                column11.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column11.HeaderText = "Pipe";
-                column11.ReadOnly = true;
-                column11.Width = 100;
-                column11.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                pipeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                pipeColumn.HeaderText = "Pipe";
+                pipeColumn.ReadOnly = true;
+                pipeColumn.Width = 100;
+                pipeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column11.Visible = this.label11.Visible = this.label13.Visible = false;
+                pipeColumn.Visible = this.label11.Visible = this.label13.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_RunningQty)
                 {
-                    column13.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column13.HeaderText = "Run/Qty.";
-                    column13.ReadOnly = true;
-                    column13.Width = 110;
-                    column13.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    runQtyColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    runQtyColumn.HeaderText = "Run/Qty.";
+                    runQtyColumn.ReadOnly = true;
+                    runQtyColumn.Width = 110;
+                    runQtyColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column13.Visible = false;
+                    runQtyColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_RunningQty)
             {
-                column13.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column13.HeaderText = "Run/Qty.";
-                column13.ReadOnly = true;
-                column13.Width = 110;
-                column13.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                runQtyColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                runQtyColumn.HeaderText = "Run/Qty.";
+                runQtyColumn.ReadOnly = true;
+                runQtyColumn.Width = 110;
+                runQtyColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column13.Visible = false;
+                runQtyColumn.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_PCS)
                 {
-                    column14.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column14.HeaderText = "Pcs";
-                    column14.ReadOnly = true;
-                    column14.Width = 100;
-                    column14.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    pcsColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    pcsColumn.HeaderText = "Pcs";
+                    pcsColumn.ReadOnly = true;
+                    pcsColumn.Width = 100;
+                    pcsColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column14.Visible = this.label15.Visible = false;
+                    pcsColumn.Visible = this.label15.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_PCS)
             {
-                column14.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column14.HeaderText = "Pcs";
-                column14.ReadOnly = true;
-                column14.Width = 100;
-                column14.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                pcsColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                pcsColumn.HeaderText = "Pcs";
+                pcsColumn.ReadOnly = true;
+                pcsColumn.Width = 100;
+                pcsColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column14.Visible = this.label15.Visible = false;
+                pcsColumn.Visible = this.label15.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_QTY)
                 {
-                    column15.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column15.HeaderText = "Quantity";
-                    column15.ReadOnly = true;
-                    column15.Width = 100;
-                    column15.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    quantityColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    quantityColumn.HeaderText = "Quantity";
+                    quantityColumn.ReadOnly = true;
+                    quantityColumn.Width = 100;
+                    quantityColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column15.Visible = this.label14.Visible = false;
+                    quantityColumn.Visible = this.label14.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_QTY)
             {
-                column15.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column15.HeaderText = "Quantity";
-                column15.ReadOnly = true;
-                column15.Width = 100;
-                column15.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                quantityColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                quantityColumn.HeaderText = "Quantity";
+                quantityColumn.ReadOnly = true;
+                quantityColumn.Width = 100;
+                quantityColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column15.Visible = this.label14.Visible = false;
+                quantityColumn.Visible = this.label14.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
@@ -376,61 +375,61 @@ namespace TELNOLOR
                 // columns follow their own settings.
                 if (!(TELNOLOR_MDIParent.SA_Company_Option_Sale_PCS || TELNOLOR_MDIParent.SA_Company_Option_Sale_QTY))
                 {
-                    this.label12.Visible = column14.Visible = this.label15.Visible = column15.Visible = this.label14.Visible = false;
+                    this.label12.Visible = pcsColumn.Visible = this.label15.Visible = quantityColumn.Visible = this.label14.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && !(TELNOLOR_MDIParent.SA_Company_Option_Purchase_PCS || TELNOLOR_MDIParent.SA_Company_Option_Purchase_QTY))
             {
-                this.label12.Visible = column14.Visible = this.label15.Visible = column15.Visible = this.label14.Visible = false;
+                this.label12.Visible = pcsColumn.Visible = this.label15.Visible = quantityColumn.Visible = this.label14.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 // L-Rate, Add % and Less % are enabled or hidden as a group under one option.
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_RateAddLess)
                 {
-                    column16.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column16.HeaderText = "L-Rate";
-                    column16.Width = 90;
-                    column16.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column17.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column17.HeaderText = "Add %";
-                    column17.Width = 90;
-                    column17.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column18.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column18.HeaderText = "Less %";
-                    column18.Width = 90;
-                    column18.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    listRateColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    listRateColumn.HeaderText = "L-Rate";
+                    listRateColumn.Width = 90;
+                    listRateColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    addPercentColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    addPercentColumn.HeaderText = "Add %";
+                    addPercentColumn.Width = 90;
+                    addPercentColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    lessPercentColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    lessPercentColumn.HeaderText = "Less %";
+                    lessPercentColumn.Width = 90;
+                    lessPercentColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column16.Visible = column17.Visible = column18.Visible = false;
+                    listRateColumn.Visible = addPercentColumn.Visible = lessPercentColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_RateAddLess)
             {
-                column16.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column16.HeaderText = "L-Rate";
-                column16.Width = 90;
-                column16.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column17.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column17.HeaderText = "Add %";
-                column17.Width = 90;
-                column17.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column18.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column18.HeaderText = "Less %";
-                column18.Width = 90;
-                column18.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                listRateColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                listRateColumn.HeaderText = "L-Rate";
+                listRateColumn.Width = 90;
+                listRateColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                addPercentColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                addPercentColumn.HeaderText = "Add %";
+                addPercentColumn.Width = 90;
+                addPercentColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                lessPercentColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                lessPercentColumn.HeaderText = "Less %";
+                lessPercentColumn.Width = 90;
+                lessPercentColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column16.Visible = column17.Visible = column18.Visible = false;
+                listRateColumn.Visible = addPercentColumn.Visible = lessPercentColumn.Visible = false;
             }
             // The Rate column is always visible and read-only.
-            column19.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column19.HeaderText = "Rate";
-            column19.ReadOnly = true;
-            column19.Width = 90;
-            column19.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            rateColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            rateColumn.HeaderText = "Rate";
+            rateColumn.ReadOnly = true;
+            rateColumn.Width = 90;
+            rateColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 // The Unit combo is offered only when both pieces and quantity are enabled. Its
@@ -438,32 +437,32 @@ namespace TELNOLOR
                 // options on, the column is hidden.
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_PCS && TELNOLOR_MDIParent.SA_Company_Option_Sale_QTY)
                 {
-                    column20.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    column20.HeaderText = "Unit";
-                    column20.ReadOnly = true;
-                    column20.Width = 90;
-                    column20.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    column20.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S01);
-                    column20.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S04);
+                    unitColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    unitColumn.HeaderText = "Unit";
+                    unitColumn.ReadOnly = true;
+                    unitColumn.Width = 90;
+                    unitColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    unitColumn.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S01);
+                    unitColumn.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S04);
                 }
                 else
                 {
-                    column20.Visible = false;
+                    unitColumn.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && (TELNOLOR_MDIParent.SA_Company_Option_Purchase_PCS && TELNOLOR_MDIParent.SA_Company_Option_Purchase_QTY))
             {
-                column20.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                column20.HeaderText = "Unit";
-                column20.ReadOnly = true;
-                column20.Width = 90;
-                column20.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                column20.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S01);
-                column20.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S04);
+                unitColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                unitColumn.HeaderText = "Unit";
+                unitColumn.ReadOnly = true;
+                unitColumn.Width = 90;
+                unitColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                unitColumn.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S01);
+                unitColumn.Items.Add(TELNOLOR_MDIParent.SA_InventoryType_S04);
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column20.Visible = false;
+                unitColumn.Visible = false;
             }
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
@@ -471,94 +470,94 @@ namespace TELNOLOR
                 // label.
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_GST)
                 {
-                    column22.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column22.HeaderText = "Taxable";
-                    column22.ReadOnly = true;
-                    column22.Width = 100;
-                    column22.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    taxableColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    taxableColumn.HeaderText = "Taxable";
+                    taxableColumn.ReadOnly = true;
+                    taxableColumn.Width = 100;
+                    taxableColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column22.Visible = this.label21.Visible = this.label16.Visible = false;
+                    taxableColumn.Visible = this.label21.Visible = this.label16.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_GST)
             {
-                column22.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column22.HeaderText = "Taxable";
-                column22.ReadOnly = true;
-                column22.Width = 100;
-                column22.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                taxableColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                taxableColumn.HeaderText = "Taxable";
+                taxableColumn.ReadOnly = true;
+                taxableColumn.Width = 100;
+                taxableColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column22.Visible = this.label21.Visible = this.label16.Visible = false;
+                taxableColumn.Visible = this.label21.Visible = this.label16.Visible = false;
             }
             // The account head and sale code columns are always hidden.
-            column23.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column23.HeaderText = "Sale Account Head";
-            column23.ReadOnly = true;
-            column23.Visible = false;
-            column23.Width = 250;
-            column23.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column24.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column24.HeaderText = "SaleCode";
-            column24.Visible = false;
-            column24.Width = 100;
-            column24.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            saleAccountHeadColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            saleAccountHeadColumn.HeaderText = "Sale Account Head";
+            saleAccountHeadColumn.ReadOnly = true;
+            saleAccountHeadColumn.Visible = false;
+            saleAccountHeadColumn.Width = 250;
+            saleAccountHeadColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            saleCodeColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            saleCodeColumn.HeaderText = "SaleCode";
+            saleCodeColumn.Visible = false;
+            saleCodeColumn.Width = 100;
+            saleCodeColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 // The R/GST and GST columns follow the same GST option as Taxable. With GST off,
                 // their captions and total labels are hidden too.
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_GST)
                 {
-                    column25.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column25.HeaderText = "R/GST";
-                    column25.ReadOnly = true;
-                    column25.Width = 85;
-                    column25.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column26.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    column26.HeaderText = "GST";
-                    column26.ReadOnly = true;
-                    column26.Width = 100;
-                    column26.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    gstRateColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    gstRateColumn.HeaderText = "R/GST";
+                    gstRateColumn.ReadOnly = true;
+                    gstRateColumn.Width = 85;
+                    gstRateColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    gstColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    gstColumn.HeaderText = "GST";
+                    gstColumn.ReadOnly = true;
+                    gstColumn.Width = 100;
+                    gstColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 else
                 {
-                    column25.Visible = column26.Visible = this.label19.Visible = this.label17.Visible = false;
+                    gstRateColumn.Visible = gstColumn.Visible = this.label19.Visible = this.label17.Visible = false;
                 }
             }
             else if ((this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB) && TELNOLOR_MDIParent.SA_Company_Option_Purchase_GST)
             {
-                column25.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column25.HeaderText = "R/GST";
-                column25.ReadOnly = true;
-                column25.Width = 85;
-                column25.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column26.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                column26.HeaderText = "GST";
-                column26.ReadOnly = true;
-                column26.Width = 100;
-                column26.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gstRateColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gstRateColumn.HeaderText = "R/GST";
+                gstRateColumn.ReadOnly = true;
+                gstRateColumn.Width = 85;
+                gstRateColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gstColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gstColumn.HeaderText = "GST";
+                gstColumn.ReadOnly = true;
+                gstColumn.Width = 100;
+                gstColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
-                column25.Visible = column26.Visible = this.label19.Visible = this.label17.Visible = false;
+                gstRateColumn.Visible = gstColumn.Visible = this.label19.Visible = this.label17.Visible = false;
             }
             // Total and Remarks are always visible and read-only.
-            column27.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column27.HeaderText = "Total";
-            column27.ReadOnly = true;
-            column27.Width = 110;
-            column27.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            column28.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            column28.HeaderText = "Remarks";
-            column28.ReadOnly = true;
-            column28.Width = 250;
-            column28.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            totalColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            totalColumn.HeaderText = "Total";
+            totalColumn.ReadOnly = true;
+            totalColumn.Width = 110;
+            totalColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            remarksColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            remarksColumn.HeaderText = "Remarks";
+            remarksColumn.ReadOnly = true;
+            remarksColumn.Width = 250;
+            remarksColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // These columns are never shown, but they are still added below. They hold positions
             // in the grid, so removing one shifts the index of every column after it.
-            column29.Visible = item.Visible = column7.Visible = column30.Visible = column31.Visible = column32.Visible = column12.Visible = column21.Visible = false;
+            lastRunQtyColumn.Visible = srNoColumn.Visible = hiddenColumn5.Visible = hiddenColumn6.Visible = hiddenColumn7.Visible = hiddenColumn8.Visible = hiddenColumn13.Visible = hiddenColumn22.Visible = false;
             // The choice between filling the grade list and filling the size list is made from the
             // bill type's own grade option. With that option on, the Size combo gets no items
             // here. With it off, the grade combo stays empty and the Size combo lists every
@@ -570,82 +569,82 @@ namespace TELNOLOR
                     // Each activated item head adds one entry by its ih_name text. Duplicate names
                     // produce duplicate combo entries. An empty result leaves the combo with no
                     // choices.
-                    foreach (DataRow row in DataProvider.Get_Activated_ItemHead_Name_Info(obj2).Rows)
+                    foreach (DataRow row in DataProvider.Get_Activated_ItemHead_Name_Info(ObjData).Rows)
                     {
-                        column2.Items.Add(row["ih_name"].ToString());
+                        gradeColumn.Items.Add(row["ih_name"].ToString());
                     }
                 }
                 else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
                 {
-                    foreach (DataRow row2 in DataProvider.Get_Activated_ItemHead_Name_Info(obj2).Rows)
+                    foreach (DataRow row in DataProvider.Get_Activated_ItemHead_Name_Info(ObjData).Rows)
                     {
-                        column2.Items.Add(row2["ih_name"].ToString());
+                        gradeColumn.Items.Add(row["ih_name"].ToString());
                     }
                 }
             }
             else
             {
                 // Each activated item adds one entry by its item_name text to the Size combo.
-                foreach (DataRow row3 in DataProvider.Get_Activated_ItemName_Info(obj2).Rows)
+                foreach (DataRow row in DataProvider.Get_Activated_ItemName_Info(ObjData).Rows)
                 {
-                    column5.Items.Add(row3["item_name"].ToString());
+                    sizeColumn.Items.Add(row["item_name"].ToString());
                 }
             }
             // Columns are added in a fixed order whatever the settings say. A disabled feature
             // hides its column rather than leaving it out. The column count and each column's
             // index are therefore the same for every company configuration.
-            this.dgView1.Columns.Add(item);
+            this.dgView1.Columns.Add(srNoColumn);
             if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade)
                 {
-                    this.dgView1.Columns.Add(column2);
+                    this.dgView1.Columns.Add(gradeColumn);
                 }
                 else
                 {
-                    this.dgView1.Columns.Add(column4);
+                    this.dgView1.Columns.Add(gradeTextColumn);
                 }
             }
             else if (this.ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_PB)
             {
                 if (TELNOLOR_MDIParent.SA_Company_Option_Purchase_Grade)
                 {
-                    this.dgView1.Columns.Add(column2);
+                    this.dgView1.Columns.Add(gradeColumn);
                 }
                 else
                 {
-                    this.dgView1.Columns.Add(column4);
+                    this.dgView1.Columns.Add(gradeTextColumn);
                 }
             }
-            this.dgView1.Columns.Add(column3);
-            this.dgView1.Columns.Add(column5);
-            this.dgView1.Columns.Add(column6);
-            this.dgView1.Columns.Add(column7);
-            this.dgView1.Columns.Add(column30);
-            this.dgView1.Columns.Add(column31);
-            this.dgView1.Columns.Add(column32);
-            this.dgView1.Columns.Add(column8);
-            this.dgView1.Columns.Add(column9);
-            this.dgView1.Columns.Add(column10);
-            this.dgView1.Columns.Add(column11);
-            this.dgView1.Columns.Add(column12);
-            this.dgView1.Columns.Add(column13);
-            this.dgView1.Columns.Add(column14);
-            this.dgView1.Columns.Add(column15);
-            this.dgView1.Columns.Add(column16);
-            this.dgView1.Columns.Add(column17);
-            this.dgView1.Columns.Add(column18);
-            this.dgView1.Columns.Add(column19);
-            this.dgView1.Columns.Add(column20);
-            this.dgView1.Columns.Add(column21);
-            this.dgView1.Columns.Add(column22);
-            this.dgView1.Columns.Add(column23);
-            this.dgView1.Columns.Add(column24);
-            this.dgView1.Columns.Add(column25);
-            this.dgView1.Columns.Add(column26);
-            this.dgView1.Columns.Add(column27);
-            this.dgView1.Columns.Add(column28);
-            this.dgView1.Columns.Add(column29);
+            this.dgView1.Columns.Add(ihCodeColumn);
+            this.dgView1.Columns.Add(sizeColumn);
+            this.dgView1.Columns.Add(itemCodeColumn);
+            this.dgView1.Columns.Add(hiddenColumn5);
+            this.dgView1.Columns.Add(hiddenColumn6);
+            this.dgView1.Columns.Add(hiddenColumn7);
+            this.dgView1.Columns.Add(hiddenColumn8);
+            this.dgView1.Columns.Add(thicknessColumn);
+            this.dgView1.Columns.Add(lengthColumn);
+            this.dgView1.Columns.Add(bundelColumn);
+            this.dgView1.Columns.Add(pipeColumn);
+            this.dgView1.Columns.Add(hiddenColumn13);
+            this.dgView1.Columns.Add(runQtyColumn);
+            this.dgView1.Columns.Add(pcsColumn);
+            this.dgView1.Columns.Add(quantityColumn);
+            this.dgView1.Columns.Add(listRateColumn);
+            this.dgView1.Columns.Add(addPercentColumn);
+            this.dgView1.Columns.Add(lessPercentColumn);
+            this.dgView1.Columns.Add(rateColumn);
+            this.dgView1.Columns.Add(unitColumn);
+            this.dgView1.Columns.Add(hiddenColumn22);
+            this.dgView1.Columns.Add(taxableColumn);
+            this.dgView1.Columns.Add(saleAccountHeadColumn);
+            this.dgView1.Columns.Add(saleCodeColumn);
+            this.dgView1.Columns.Add(gstRateColumn);
+            this.dgView1.Columns.Add(gstColumn);
+            this.dgView1.Columns.Add(totalColumn);
+            this.dgView1.Columns.Add(remarksColumn);
+            this.dgView1.Columns.Add(lastRunQtyColumn);
             // Repaints the grid once after all columns are in place.
             this.dgView1.Refresh();
             // Restores the normal cursor set at the start of the method.
