@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using PelneVia;
-using System.Data.SqlClient;
 
 namespace TELNOLOR
 {

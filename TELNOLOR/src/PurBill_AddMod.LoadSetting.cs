@@ -1,7 +1,5 @@
 namespace TELNOLOR
 {
-    using Microsoft.Win32;
-    using Microsoft.Win32.SafeHandles;
     using TELNOLOR.BusinessLayer;
     using TELNOLOR.DataLayer;
     using System;
@@ -9,8 +7,6 @@ namespace TELNOLOR
     using System.Data;
     using System.Drawing;
     using System.Drawing.Printing;
-    using System.Management;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public partial class PurBill_AddMod : Form

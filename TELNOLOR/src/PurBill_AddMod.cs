@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.ComponentModel;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using PelneVia;
 
