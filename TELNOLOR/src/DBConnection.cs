@@ -11,13 +11,11 @@ namespace TELNOLOR
         public OleDbConnection SetDataConnection()
         {
             // The stored value is used as the whole connection string, braces and all.
-            OleDbConnection anConnection = new OleDbConnection(TELNOLOR_MDIParent.SA_Company_DBPath);
-            return anConnection;
+            return new OleDbConnection(TELNOLOR_MDIParent.SA_Company_DBPath);
         }
         public OleDbConnection SetMasterDataConnection()
         {
-            OleDbConnection anConnection = new OleDbConnection(TELNOLOR_MDIParent.SA_Company_Master_DBPath);
-            return anConnection;
+            return new OleDbConnection(TELNOLOR_MDIParent.SA_Company_Master_DBPath);
         }
     }
 }

@@ -146,7 +146,7 @@ namespace TELNOLOR
                             {
                                 // Date-wise numbers repeat across dates, so the lookup needs both
                                 // number and date to find one bill.
-                                ntBox2.Text = DataLayer.DataProvider.Get_SaleBill_ID_With_DateWise(ntBox1.Text.ToString(), dtPicker1.Value);
+                                ntBox2.Text = DataLayer.DataProvider.Get_SaleBill_ID_With_DateWise(ntBox1.Text, dtPicker1.Value);
                                 // An empty id means no bill has this number and the form stays in
                                 // entry mode for a new bill.
                                 if (ntBox2.Text.Length > 0)
@@ -156,7 +156,7 @@ namespace TELNOLOR
                             }
                             else
                             {
-                                ntBox2.Text = DataLayer.DataProvider.Get_SaleBill_ID(ntBox1.Text.ToString());
+                                ntBox2.Text = DataLayer.DataProvider.Get_SaleBill_ID(ntBox1.Text);
                                 if (ntBox2.Text.Length > 0)
                                 {
                                     Get_SaleBill_Info(ntBox2.Text);
@@ -167,7 +167,7 @@ namespace TELNOLOR
                         {
                             if (TELNOLOR_MDIParent.SA_Company_Option_Purchase_EntryNo_Date_Wise)
                             {
-                                ntBox2.Text = DataLayer.DataProvider.Get_PurchaseBill_ID_With_DateWise(ntBox1.Text.ToString(), dtPicker1.Value);
+                                ntBox2.Text = DataLayer.DataProvider.Get_PurchaseBill_ID_With_DateWise(ntBox1.Text, dtPicker1.Value);
                                 if (ntBox2.Text.Length > 0)
                                 {
                                     Get_PurchaseBill_Info(ntBox2.Text);
@@ -175,7 +175,7 @@ namespace TELNOLOR
                             }
                             else
                             {
-                                ntBox2.Text = DataLayer.DataProvider.Get_PurchaseBill_ID(ntBox1.Text.ToString());
+                                ntBox2.Text = DataLayer.DataProvider.Get_PurchaseBill_ID(ntBox1.Text);
                                 if (ntBox2.Text.Length > 0)
                                 {
                                     Get_PurchaseBill_Info(ntBox2.Text);
