@@ -824,11 +824,11 @@ namespace TELNOLOR
                 {
                     case 0: // Sr.No.
                         break;
-                    case 1: // Item_Code_Text
+                    case 1: // Grade
                         break;
-                    case 2: // Item_Code
+                    case 2: // IH Code
                         break;
-                    case 3: // Item Cmbo-cell
+                    case 3: // Size
                         if (ctBox4.Text == TELNOLOR_MDIParent.SA_Inventory_SB)
                         {
                             if (TELNOLOR_MDIParent.SA_Company_Option_Sale_Grade == true)
@@ -914,45 +914,45 @@ namespace TELNOLOR
                             }
                         }
                         break;
-                    case 4: // Item Packing
+                    case 4: // Item Code
                         break;
-                    case 5: // Item Qty
+                    case 5: // hidden
                         break;
-                    case 6: // Item Free
+                    case 6: // hidden
                         break;
-                    case 7: // Units
+                    case 7: // hidden
                         break;
-                    case 8: // Basic Packing
+                    case 8: // hidden
                         break;
-                    case 9: // Rate
+                    case 9: // Thickness
                         break;
-                    case 10: // Rate Basic
+                    case 10: // Length
                         break;
-                    case 11: // Amount
+                    case 11: // Bundel
                         label32.Text = (Convert.ToDouble(label32.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[11].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_0Digit);
                         break;
-                    case 12: // Disc.
+                    case 12: // Pipe
                         label13.Text = (Convert.ToDouble(label13.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[12].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_0Digit);
                         break;
-                    case 13: // Tax %
+                    case 13: // hidden
                         break;
-                    case 14: // Sub Total
+                    case 14: // Run/Qty.
                         break;
-                    case 15: // Basic Qty
-                        label15.Text = (Convert.ToInt32(label15.Text) - Convert.ToInt32(dgView1.CurrentRow.Cells[15].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_0Digit); // Total Qty
+                    case 15: // Pcs
+                        label15.Text = (Convert.ToInt32(label15.Text) - Convert.ToInt32(dgView1.CurrentRow.Cells[15].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_0Digit); // Total Pcs
                         break;
-                    case 16: // Cost / Profit
-                        label14.Text = (Convert.ToDouble(label14.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[16].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_3Digit); // Total Cost / Total Profit
+                    case 16: // Quantity
+                        label14.Text = (Convert.ToDouble(label14.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[16].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_3Digit); // Total Quantity
                         break;
-                    case 17:// MRP
+                    case 17: // L-Rate
                         break;
-                    case 18: // Batch No.
+                    case 18: // Add %
                         break;
-                    case 19: // Date of Expairy
+                    case 19: // Less %
                         break;
-                    case 20: // Customer Rate Basic
+                    case 20: // Rate
                         break;
-                    case 21: // Tax Inventory Type
+                    case 21: // Unit
                         try
                         {
                             if (Convert.ToInt32(dgView1.CurrentRow.Cells[15].Value) > 0)
@@ -969,26 +969,26 @@ namespace TELNOLOR
                             dgView1.CurrentRow.Cells[21].Value = TELNOLOR_MDIParent.SA_InventoryType_S04;
                         }
                         break;
-                    case 22: // Profit / Cost %
+                    case 22: // hidden
                         break;
-                    case 23: // Product Tax
-                        label16.Text = (Convert.ToDouble(label16.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Tax
+                    case 23: // Taxable
+                        label16.Text = (Convert.ToDouble(label16.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Taxable
                         label18.Text = (Convert.ToDouble(label18.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[23].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Amount
                         break;
-                    case 24: // Net Profit / Cost 
+                    case 24: // Sale Account Head
                         break;
-                    case 25: // Tax Tag
+                    case 25: // SaleCode
                         break;
-                    case 26:// SGST
+                    case 26: // R/GST
                         break;
-                    case 27:// CGST
+                    case 27: // GST
                         label17.Text = (Convert.ToDouble(label17.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[27].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Tax
                         label18.Text = (Convert.ToDouble(label18.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[27].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Amount
                         break;
-                    case 28:// IGST
+                    case 28: // Total
                         label18.Text = (Convert.ToDouble(label18.Text) - Convert.ToDouble(dgView1.CurrentRow.Cells[28].Value.ToString())).ToString(TELNOLOR_MDIParent.SA_StringRoundof_2Digit); // Total Amount
                         break;
-                    case 29: // Hidden-Col-Final Tax
+                    case 29: // Remarks
                         break;
                     default:
                         break;
