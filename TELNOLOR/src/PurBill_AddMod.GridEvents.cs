@@ -26,8 +26,8 @@ namespace TELNOLOR
                             // Every row returned overwrites the grade code and the add/less cells,
                             // so the last matching row wins. If no rows come back, cell 2 keeps
                             // whatever it held before.
-                            DataTable DtIteNames = TELNOLOR.DataLayer.DataProvider.Get_ItemHead_Info_From_ItemHeadName(dgView1.Rows[dgView1.CurrentRow.Index].Cells[1].Value.ToString());
-                            foreach (DataRow sr in DtIteNames.Rows)
+                            DataTable DtItemHeads = TELNOLOR.DataLayer.DataProvider.Get_ItemHead_Info_From_ItemHeadName(dgView1.Rows[dgView1.CurrentRow.Index].Cells[1].Value.ToString());
+                            foreach (DataRow sr in DtItemHeads.Rows)
                             {
                                 dgView1.CurrentRow.Cells[2].Value = sr["ih_code"].ToString();
                                 // Quote characters are replaced by spaces, not removed, so the
